@@ -127,6 +127,7 @@ public class UIBase : MonoBehaviour
 	/// </summary>
 	public void Refresh ()
 	{
+		OnRefresh ();
 	}
 	
 	/// <summary>

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class EcoZoneStaticElement : MonoBehaviour
+{
+	public EcoZoneStatic ecoZone;
+
+	public virtual void OnTriggerEnter(Collider pother)
+	{
+	}
+}

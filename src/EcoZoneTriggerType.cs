@@ -1,0 +1,6 @@
+public enum EcoZoneTriggerType
+{
+	OnEnter,
+	OnStay,
+	OnExit
+}

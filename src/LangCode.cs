@@ -1,0 +1,5 @@
+public enum LangCode
+{
+	EN,
+	DE
+}

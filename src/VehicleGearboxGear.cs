@@ -1,0 +1,6 @@
+/// <summary>
+/// The gear that a shift up reaches.
+/// </summary>
+public class VehicleGearboxGear
+{
+}
