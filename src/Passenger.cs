@@ -12,7 +12,7 @@ public class Passenger : Pickup
 
     if (state == PassengerState.Escaping)
     {
-      transform.Translate(transform.forward * 8f * Time.deltaTime);
+      transform.Translate(Vector3.forward * 8f * Time.deltaTime);
     }
   }
 

@@ -55,6 +55,18 @@ public class TutorialController : MonoBehaviour
 		EventManager.EventEcoZoneSuccess 	+= HandleEventEcoZoneSuccess;
 		GameController.EventResetGame 		+= HandleEventResetGame;
 	}
+	
+	/// <summary>
+	/// Stops listening to the game's events once the controller is destroyed.
+	/// </summary>
+	public void OnDestroy()
+	{
+		EventManager.EventGearShiftUp 		-= HandleEventGearShiftUp;
+		EventManager.EventPickupCoin 		-= HandleEventPickupCoin;
+		EventManager.EventLaneSwitched 		-= HandleEventLaneSwitched;
+		EventManager.EventEcoZoneSuccess 	-= HandleEventEcoZoneSuccess;
+		GameController.EventResetGame 		-= HandleEventResetGame;
+	}
 
 	void HandleEventEcoZoneSuccess ()
 	{
@@ -132,9 +144,8 @@ public class TutorialController : MonoBehaviour
 					actualStep = 3;
 					stepCount = 3;
 				}
-				// This needs DistanceCurrent to equal exactly 150 on some frame while actualStep
-				// is 3; a frame that jumps past 150 skips step 4.
-				if(PlayerProfile.Instance.DistanceCurrent == 150 && actualStep == 3)
+				// Step 4 shows on the first frame at or past 150 while actualStep is 3.
+				if(PlayerProfile.Instance.DistanceCurrent >= 150 && actualStep == 3)
 				{
 					this.CallEvenShowTutorial("tutorial_step_4");
 					actualStep = 4;	
@@ -147,8 +158,8 @@ public class TutorialController : MonoBehaviour
 					this.CallEvenShowTutorial("tutorial_step_5");
 					actualStep = 5;
 				}
-				// Exact equality again, so step 6 shows only if a frame lands on distance 300.
-				if(PlayerProfile.Instance.DistanceCurrent == 300 && actualStep == 5)
+				// Step 6 shows on the first frame at or past 300 while actualStep is 5.
+				if(PlayerProfile.Instance.DistanceCurrent >= 300 && actualStep == 5)
 				{
 					this.CallEvenShowTutorial("tutorial_step_6");
 					stepCount = 6;

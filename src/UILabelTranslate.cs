@@ -41,6 +41,14 @@ public class UILabelTranslate : MonoBehaviour
 	}
 	
 	/// <summary>
+	/// Stops following language switches once the label is destroyed.
+	/// </summary>
+	void OnDestroy ()
+	{
+		TextManager.EventLangChange -= HandleEventLangChange;
+	}
+	
+	/// <summary>
 	/// Start this instance.
 	/// </summary>
 	void Start ()

@@ -22,7 +22,8 @@ public class TutorialTests : Scene
 	{
 		while (PlayerProfile.Instance.DistanceCurrent < pto)
 		{
-			PlayerProfile.Instance.DistanceCurrent++;
+			// Seven metres a frame, so no frame lands on 150 or 300.
+			PlayerProfile.Instance.DistanceCurrent += 7;
 			Engine.Tick(0.02f);
 		}
 	}
@@ -40,7 +41,7 @@ public class TutorialTests : Scene
 		EventManager.Call_EventLaneSwitched();
 		Drive(200);
 		EventManager.Call_EventEcoZoneSuccess();
-		Drive(375);
+		Drive(370);
 		Assert.Equal(new[] { "1", "2", "3", "4", "5", "6" }, prompts);
 		Assert.Equal(0, done);
 

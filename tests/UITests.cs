@@ -65,6 +65,12 @@ public class UITests : Scene
 		language.langCode = LangCode.EN;
 		language.LangChange();
 		Assert.Equal("SHIFT UP A GEAR.", translate.label.text);
+
+		Object.Destroy(translate);
+		Frames(1);
+		language.langCode = LangCode.DE;
+		language.LangChange();
+		Assert.Equal("SHIFT UP A GEAR.", translate.label.text);
 	}
 
 	[Fact]

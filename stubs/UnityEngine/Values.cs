@@ -18,6 +18,11 @@ namespace UnityEngine
 			get { return new Vector3(); }
 		}
 
+		public static Vector3 forward
+		{
+			get { return new Vector3(0f, 0f, 1f); }
+		}
+
 		public float magnitude
 		{
 			get { return System.MathF.Sqrt(x * x + y * y + z * z); }
