@@ -177,7 +177,7 @@ namespace UnityEngine
 
 		public Vector3 forward
 		{
-			get { return rotation * new Vector3(0f, 0f, 1f); }
+			get { return rotation * Vector3.forward; }
 		}
 
 		/// <summary>
