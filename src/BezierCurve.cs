@@ -32,8 +32,7 @@ public class BezierCurve : MonoBehaviour {
 		}
 		public Vector3 GetPoint(float t)
 		{
-				Vector3 v = BezierUtils.GetPoint(t, this);
-				return v;
+				return BezierUtils.GetPoint(t, this);
 		}
 		public float Length { get { return length; } set { length = value; } }
 

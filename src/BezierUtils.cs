@@ -64,7 +64,7 @@ public class BezierUtils : MonoBehaviour {
 				Vector3 prepoint = Vector3.zero;
 				for (int i = 0; i <= count; i++)
 				{
-						float rate = (float)i / (float)count;
+						float rate = (float)i / count;
 						point = BezierUtils.GetPoint(rate, pcurve);
 						if (i > 0)
 						{
