@@ -38,17 +38,17 @@ public class BezierUtils : MonoBehaviour {
 		// t是时间, 取值[0,1], p1为起点, h1、h2为控制点, p2为终点
 		public static Vector3 GetPoint(float t, Vector3 p1, Vector3 h1, Vector3 h2, Vector3 p2)
 		{
-				// lt is (1-t); lt2/lt3 are powers of t and lt20/lt30 powers of (1-t), giving the
+				// lt is (1-t); t2/t3 are powers of t and lt2/lt3 powers of (1-t), giving the
 				// Bernstein weights, e.g. t=0.5 weights 0.125, 0.375, 0.375, 0.125.
 				float lt = 1 - t;
-				float lt2 = t * t;
-				float lt20 = lt * lt;
-				float lt30 = lt20 * lt;
-				float lt3 = lt2 * t;
-				Vector3 v = lt30 * p1;
-				v += 3f * lt20 * t * h1;
-				v += 3f * lt * lt2 * h2;
-				v += lt3 * p2;
+				float t2 = t * t;
+				float lt2 = lt * lt;
+				float lt3 = lt2 * lt;
+				float t3 = t2 * t;
+				Vector3 v = lt3 * p1;
+				v += 3f * lt2 * t * h1;
+				v += 3f * lt * t2 * h2;
+				v += t3 * p2;
 				return v;
 		}
 
