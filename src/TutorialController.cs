@@ -130,24 +130,24 @@ public class TutorialController : MonoBehaviour
 				//Start
 				if(stepCount == 0 && actualStep == 0)
 				{
-					this.CallEvenShowTutorial("tutorial_step_1");
+					this.Call_EventShowTutorial("tutorial_step_1");
 					actualStep = 1;
 				}
 				else if(stepCount == 1 && actualStep == 1)
 				{
-					this.CallEvenShowTutorial("tutorial_step_2");
+					this.Call_EventShowTutorial("tutorial_step_2");
 					actualStep = 2;
 				}
 				else if(stepCount == 2)
 				{
-					this.CallEvenShowTutorial("tutorial_step_3");
+					this.Call_EventShowTutorial("tutorial_step_3");
 					actualStep = 3;
 					stepCount = 3;
 				}
 				// Step 4 shows on the first frame at or past 150 while actualStep is 3.
 				if(PlayerProfile.Instance.DistanceCurrent >= 150 && actualStep == 3)
 				{
-					this.CallEvenShowTutorial("tutorial_step_4");
+					this.Call_EventShowTutorial("tutorial_step_4");
 					actualStep = 4;	
 					// Holding stepCount at 3 makes the lane switch handler the only way on to step
 					// 5, and it also requires distance of at least 150.
@@ -155,13 +155,13 @@ public class TutorialController : MonoBehaviour
 				}
 				else if(stepCount == 4 && actualStep == 4)
 				{
-					this.CallEvenShowTutorial("tutorial_step_5");
+					this.Call_EventShowTutorial("tutorial_step_5");
 					actualStep = 5;
 				}
 				// Step 6 shows on the first frame at or past 300 while actualStep is 5.
 				if(PlayerProfile.Instance.DistanceCurrent >= 300 && actualStep == 5)
 				{
-					this.CallEvenShowTutorial("tutorial_step_6");
+					this.Call_EventShowTutorial("tutorial_step_6");
 					stepCount = 6;
 					actualStep = 6;
 				}
@@ -179,12 +179,12 @@ public class TutorialController : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Calls the even show tutorial.
+	/// Raises EventShowTutorial.
 	/// </summary>
 	/// <param name='key'>
 	/// Key.
 	/// </param>
-	private void CallEvenShowTutorial(string key)
+	private void Call_EventShowTutorial(string key)
 	{
 		// With no listener the prompt sound is skipped as well.
 		if(EventShowTutorial != null)
